@@ -14,8 +14,6 @@ using De.Lantavo.Client.XamlTools.ViewModelHelpers;
 using De.Lantavo.Common;
 using De.Lantavo.Common.Localization;
 using De.Lantavo.Common.Model;
-using De.Lantavo.ExternalViewer;
-using De.Lantavo.JobDefinition.Resources;
 
 using GalaSoft.MvvmLight.Messaging;
 

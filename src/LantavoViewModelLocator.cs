@@ -205,7 +205,7 @@ namespace De.Lantavo.Client.RichClient
         /// </summary>
         public LantavoViewModelLocator()
         {
-            // Static handler registered per instance. An area preview message opens the roll
+            // Static handler registered per instance. An area preview message opens the area
             // preview window.
             Messenger.Default.Register<LantavoAreaPreviewMessageObject>(this, LantavoViewModelLocator.HandleMessageObject);
 
@@ -430,7 +430,7 @@ namespace De.Lantavo.Client.RichClient
                 if(messageObject.SelectedArea != null)
                 {
                     // Create the preview window
-                    LantavoWindowSingleton<LantavoRollPreviewWindow>.CreateOrActivateOwnedByNoWindow();
+                    LantavoWindowSingleton<LantavoAreaPreviewWindow>.CreateOrActivateOwnedByNoWindow();
                 }
             }
             catch (Exception exc)

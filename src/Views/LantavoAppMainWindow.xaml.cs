@@ -152,7 +152,7 @@ namespace De.Lantavo.Client.RichClient.Views
             uctrMainRibbonControl.UpdateCheckBox(contentpane, false);
             // The indexer throws if the closing pane has no entry in the ribbon's messenger table.
             Messenger.Default.Send("CollapseTab",
-                uctrMainRibbonControl.MessengerTokensAndActionsForContentPanes[contentpane.Name]);
+                uctrMainRibbonControl.MessengerTokensAndActionsForContentPanes[contentpane.Name].Item1);
         }
 
         /// <summary>
@@ -206,6 +206,7 @@ namespace De.Lantavo.Client.RichClient.Views
             if (conpane != null)
             {
                 conpane.Visibility = Visibility.Visible;
+                uctrMainRibbonControl.UpdateCheckBox(conpane, true);
                 SelectContentPane(conpane);
             }
         }

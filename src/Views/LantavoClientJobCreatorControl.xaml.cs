@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Infragistics.Windows.Controls;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
@@ -24,13 +23,9 @@ using De.Lantavo.Client.XamlTools.ViewHelpers;
 using Infragistics.Windows.Ribbon.Events;
 using De.Lantavo.Client.Common.Controllers;
 
-using De.Lantavo.Client.XamlTools.Dialogs;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using Infragistics.Collections;
-using De.Lantavo.Common.Framework;
 using De.Lantavo.Client.Common.Views;
-using De.Lantavo.Client.RichClient.Views.interfaces;
 
 
 

@@ -2,7 +2,6 @@ using De.Lantavo.Client.Common.Views;
 using De.Lantavo.Client.RichClient.ViewModels;
 using De.Lantavo.Client.XamlTools.ViewHelpers;
 using De.Lantavo.Client.XamlTools.ViewModels;
-using De.Lantavo.Common.Framework;
 using De.Lantavo.Common.Model;
 using Infragistics.Windows.DataPresenter.Events;
 

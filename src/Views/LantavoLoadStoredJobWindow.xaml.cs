@@ -27,8 +27,8 @@ namespace De.Lantavo.Client.RichClient.Views
         /// </summary>
         public LantavoLoadStoredJobWindow()
         {
-            // InitializeComponent creates the view model declared in XAML, so the DataContext cast
-            // below only works after this call.
+            // InitializeComponent sets the locator's view model as DataContext (XAML), so the
+            // DataContext cast below only works after this call.
             this.InitializeComponent();
 
             // DataContext is set by WPF XAML and can be asserted.

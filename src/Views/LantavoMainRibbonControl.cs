@@ -1,13 +1,16 @@
 namespace De.Lantavo.Client.RichClient.Views
 {
+    using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
 
-    using De.Lantavo.Client.Common.Models;
+    using De.Lantavo.Client.Common.Views;
     using De.Lantavo.Client.RichClient.Models;
+    using De.Lantavo.Client.XamlTools.ViewModelHelpers;
+    using De.Lantavo.Common.Model;
     using GalaSoft.MvvmLight.Messaging;
 
     using Infragistics.Windows.DockManager;
@@ -37,6 +40,21 @@ namespace De.Lantavo.Client.RichClient.Views
             this.MouseRightButtonUp += this.Own_MouseRightButtonUp;
 
             this.MessengerTokensAndActionsForContentPanes = new Dictionary<string, System.Tuple<string, System.Action<string>>>();
+
+            // Each editor button of the application menu asks the locator to open the editor of
+            // its list entry type.
+            AssignPresetEditor(this.appMiBtnPageSizePresetEditor, typeof(LantavoPageSizeHelper));
+            AssignPresetEditor(this.appMiBtnPrintQualityPresetEditor, typeof(LantavoPrintQualityPreset));
+            AssignPresetEditor(this.appMiBtnScalingPresetEditor, typeof(LantavoScalingPlacementPreset));
+            AssignPresetEditor(this.appMiBtnScanQualityPresetEditor, typeof(LantavoScanQualityPreset));
+            AssignPresetEditor(this.appMiBtnPsPresetEditor, typeof(LantavoPsPreset));
+            AssignPresetEditor(this.appMiBtnFoldingPresetEditor, typeof(LantavoFoldingPreset));
+            AssignPresetEditor(this.appMiBtnStampPresetEditor, typeof(LantavoStampPreset));
+            AssignPresetEditor(this.appMiBtnHpglPresetEditor, typeof(LantavoHpglPreset));
+            AssignPresetEditor(this.appMiBtnMediaSetupEditor, typeof(LantavoMediaPreset));
+            AssignPresetEditor(this.appMiBtnJobNotificationEditor, typeof(LantavoNotificationEntry), LantavoNotificationType.LantavoJobNotification);
+            AssignPresetEditor(this.appMiBtnMachineNotificationEditor, typeof(LantavoNotificationEntry), LantavoNotificationType.LantavoMachineNotification);
+            AssignPresetEditor(this.appMiBtnMeteredNotificationEditor, typeof(LantavoNotificationEntry), LantavoNotificationType.LantavoMeteredNotification);
         }
 
         #endregion
@@ -96,6 +114,31 @@ namespace De.Lantavo.Client.RichClient.Views
                     this.ContextualTabGroups[i].IsVisible = false;
                 }
             }
+        }
+
+        /// <summary>
+        /// Makes a click on <paramref name="button"/> send the preset administration message for
+        /// <paramref name="listEntryType"/> (and, for notification entries, their type).
+        /// </summary>
+        private static void AssignPresetEditor(LantavoButton button, Type listEntryType, LantavoNotificationType notificationType = default(LantavoNotificationType))
+        {
+            button.Click += (sender, e) => Messenger.Default.Send(new LantavoPresetAdministrationMessageObject(listEntryType, notificationType));
+        }
+
+        /// <summary>
+        /// Shows or hides a pane as its View-tab toggle says. Before a pane is hidden, the main
+        /// window hears of it (it selects the job creator in place of a hidden selected queue or
+        /// history pane) and the pane's contextual tab group is collapsed, as when the pane closes.
+        /// </summary>
+        private void SetContentPaneVisibility(ContentPane pane, bool visible)
+        {
+            Messenger.Default.Send(new LantavoContentPaneVisibilityMessageObject(pane.Name, visible));
+            if (!visible)
+            {
+                Messenger.Default.Send("CollapseTab", this.MessengerTokensAndActionsForContentPanes[pane.Name].Item1);
+            }
+
+            pane.Visibility = visible ? Visibility.Visible : Visibility.Collapsed;
         }
 
         #endregion
@@ -215,6 +258,15 @@ namespace De.Lantavo.Client.RichClient.Views
             this.ContentPanesAssociatedWithCheckBoxes[paneJH.Name] = this.ribchkboxPaneJobHistory;
             this.ContentPanesAssociatedWithCheckBoxes[panePS.Name] = this.ribchkboxPanePrinterStatus;
             this.ContentPanesAssociatedWithCheckBoxes[panePV.Name] = this.ribchkboxPanePreview;
+
+            // Each toggle starts as its pane is shown, then shows and hides it.
+            foreach (ContentPane pane in new[] { paneJC, paneJQ, paneJH, panePS, panePV })
+            {
+                ToggleButtonTool toggle = this.ContentPanesAssociatedWithCheckBoxes[pane.Name];
+                this.UpdateCheckBox(pane, null);
+                toggle.Checked += (sender, e) => this.SetContentPaneVisibility(pane, true);
+                toggle.Unchecked += (sender, e) => this.SetContentPaneVisibility(pane, false);
+            }
         }
 
         /// <summary>

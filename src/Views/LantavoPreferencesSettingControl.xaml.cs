@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using De.Lantavo.Client.Common;
 using De.Lantavo.Client.Common.Views;
 using De.Lantavo.Common;
-using De.Lantavo.Common.ServiceInterface;
 using GalaSoft.MvvmLight.Messaging;
 
 namespace De.Lantavo.Client.RichClient.Views

@@ -72,8 +72,8 @@ namespace De.Lantavo.Client.RichClient.Views
         /// <param name="e">Event arguments.</param>
         private static void OnMenuPlacementChanged(DependencyObject o, DependencyPropertyChangedEventArgs e)
         {
-            // The value is inherited by every descendant, and only MenuItems react to it.
-            MenuItem menuItem = o as MenuItem;
+            // The value is inherited by every descendant, and only MenuItems and MenuTools react to it.
+            Control menuItem = o is MenuItem || o is MenuTool ? (Control)o : null;
 
             if (menuItem != null)
             {
@@ -97,7 +97,7 @@ namespace De.Lantavo.Client.RichClient.Views
         /// <summary>
         /// Sets the placement on actual Popup control.
         /// </summary>
-        private static void SetPopupPlacement(MenuItem menuItem, PlacementMode placementMode)
+        private static void SetPopupPlacement(Control menuItem, PlacementMode placementMode)
         {
             // Depends on the menu item template naming its popup "PART_Popup"; with any other
             // template nothing happens.

@@ -1,5 +1,8 @@
+using System.Windows;
 using System.Windows.Controls;
 using De.Lantavo.Client.XamlTools;
+using De.Lantavo.Client.XamlTools.ViewModelHelpers;
+using GalaSoft.MvvmLight.Messaging;
 using Infragistics.Windows.Ribbon;
 
 namespace De.Lantavo.Client.RichClient.Views
@@ -10,11 +13,19 @@ namespace De.Lantavo.Client.RichClient.Views
     public partial class LantavoRibbonGroupFileHandlingControl
     {
         /// <summary>
-        /// No code-behind; the add, remove and job menus are declared in the XAML.
+        /// The add, remove and job menus are declared in the XAML.
         /// </summary>
         public LantavoRibbonGroupFileHandlingControl()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Asks the locator to open the stored-jobs window.
+        /// </summary>
+        private void ribbtnLoadStoredJob_Click(object sender, RoutedEventArgs e)
+        {
+            Messenger.Default.Send(new LantavoLoadStoredJobMessageObject());
         }
     }
 }

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Infragistics.Windows.Ribbon;
 using Infragistics.Windows.Ribbon.Events;
-using Infragistics.Windows.Ribbon.Internal;
 
 namespace De.Lantavo.Client.RichClient.Views
 {

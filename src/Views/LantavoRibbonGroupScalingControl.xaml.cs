@@ -3,11 +3,10 @@ using System.Windows;
 using System.Windows.Controls;
 using Infragistics.Windows.Ribbon;
 using Infragistics.Windows.Ribbon.Events;
-using Infragistics.Windows.Ribbon.Internal;
-using Common = De.Lantavo.Common;
 
 namespace De.Lantavo.Client.RichClient.Views
 {
+    using Common = global::De.Lantavo.Common;
     /// <summary>
     /// Interaction logic for LantavoRibbonGroupScalingControl.xaml
     /// </summary>

@@ -1,0 +1,10 @@
+namespace De.Lantavo.Common.Model
+{
+    public class LantavoUser
+    {
+        /// <summary>
+        /// The user's language (a culture name such as "de" or "en-US"), or null.
+        /// </summary>
+        public string Language { get; set; }
+    }
+}

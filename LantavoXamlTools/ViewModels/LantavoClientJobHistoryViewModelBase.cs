@@ -1,0 +1,23 @@
+using De.Lantavo.Client.Common.Controllers;
+
+namespace De.Lantavo.Client.XamlTools.ViewModels
+{
+    /// <summary>
+    /// View model of the job history grid.
+    /// </summary>
+    public abstract class LantavoClientJobHistoryViewModelBase : LantavoClientJobListViewModelBase
+    {
+        protected LantavoClientJobHistoryViewModelBase(
+            ILantavoConnectionController connectionController,
+            ILantavoJobQueuesController jobQueuesController,
+            ILantavoSettingController settingController,
+            ILantavoJobItemsController jobItemsController,
+            ILantavoTargetController targetController,
+            object reserved,
+            ILantavoFeatureManager featureManager,
+            ILantavoAuthenticationProvider authenticationProvider)
+            : base(connectionController, jobQueuesController, settingController, jobItemsController, targetController, reserved, featureManager, authenticationProvider)
+        {
+        }
+    }
+}

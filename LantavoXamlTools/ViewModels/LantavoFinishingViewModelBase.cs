@@ -1,0 +1,11 @@
+using De.Lantavo.Common.Model;
+
+namespace De.Lantavo.Client.XamlTools.ViewModels
+{
+    public abstract class LantavoFinishingViewModelBase : LantavoFeaturePartViewModelBase
+    {
+        protected LantavoFinishingViewModelBase(ILantavoProviders providers)
+        {
+        }
+    }
+}

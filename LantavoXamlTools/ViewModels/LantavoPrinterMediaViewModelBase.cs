@@ -1,0 +1,11 @@
+using De.Lantavo.Common.Model;
+
+namespace De.Lantavo.Client.XamlTools.ViewModels
+{
+    public abstract class LantavoPrinterMediaViewModelBase : LantavoFeaturePartViewModelBase
+    {
+        protected LantavoPrinterMediaViewModelBase(ILantavoProviders providers)
+        {
+        }
+    }
+}
