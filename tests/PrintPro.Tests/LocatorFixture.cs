@@ -21,6 +21,11 @@ namespace PrintPro.Tests
             string applicationData = Path.Combine(Path.GetTempPath(), "PrintProTests-" + Guid.NewGuid().ToString("N"));
             // Mono takes ApplicationData from XDG_CONFIG_HOME.
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", applicationData);
+            if (!Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).StartsWith(applicationData, StringComparison.Ordinal))
+            {
+                // Never write over the user's own client setting.
+                throw new InvalidOperationException("ApplicationData cannot be pointed at a temporary folder here; the tests run under Mono.");
+            }
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DORRELOR PrintPro");
             Directory.CreateDirectory(folder);
             using (FileStream stream = File.Create(Path.Combine(folder, "DORRELOR_PrintPro.dat")))

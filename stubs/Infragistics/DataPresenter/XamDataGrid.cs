@@ -443,7 +443,7 @@ namespace Infragistics.Windows.DataPresenter
             var direction = e.Column.SortDirection == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
             var args = new SortingEventArgs(new FieldSortDescription(field, direction));
             Sorting?.Invoke(this, args);
-            if (args.Cancel)
+            if (args.Cancel && !args.Handled)
             {
                 return;
             }
@@ -452,6 +452,12 @@ namespace Infragistics.Windows.DataPresenter
                 column.SortDirection = null;
             }
             e.Column.SortDirection = direction;
+            if (args.Cancel)
+            {
+                // A handler sorted the source itself: the header shows the direction, so that the
+                // next click asks for the other one, and the grid keeps the source's order.
+                return;
+            }
             _sort = args.SortDescription;
             Resync();
         }
