@@ -23,7 +23,7 @@ namespace Infragistics.Windows.DataPresenter
     /// A grid of records. Row and cell DataContext is the <see cref="DataRecord"/>; a text column
     /// shows DataItem.FieldName.
     /// </summary>
-    public class XamDataGrid : Control
+    public class XamDataGrid : SingleChildControl
     {
         public static readonly DependencyProperty DataSourceProperty =
             DependencyProperty.Register(nameof(DataSource), typeof(IEnumerable), typeof(XamDataGrid),
@@ -58,8 +58,7 @@ namespace Infragistics.Windows.DataPresenter
             _grid.SelectionChanged += Grid_SelectionChanged;
             _grid.CurrentCellChanged += (sender, e) => ActiveRecord = _grid.CurrentItem as Record;
             _grid.Sorting += Grid_Sorting;
-            AddVisualChild(_grid);
-            AddLogicalChild(_grid);
+            SetChild(_grid);
         }
 
         /// <summary>Raised after the selected records changed.</summary>
@@ -460,26 +459,6 @@ namespace Infragistics.Windows.DataPresenter
             }
             _sort = args.SortDescription;
             Resync();
-        }
-        #endregion
-
-        #region single visual child
-        protected override int VisualChildrenCount => 1;
-
-        protected override Visual GetVisualChild(int index) => _grid;
-
-        protected override IEnumerator LogicalChildren => new object[] { _grid }.GetEnumerator();
-
-        protected override Size MeasureOverride(Size constraint)
-        {
-            _grid.Measure(constraint);
-            return _grid.DesiredSize;
-        }
-
-        protected override Size ArrangeOverride(Size arrangeBounds)
-        {
-            _grid.Arrange(new Rect(arrangeBounds));
-            return arrangeBounds;
         }
         #endregion
     }

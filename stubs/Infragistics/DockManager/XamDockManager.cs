@@ -15,7 +15,7 @@ using System.Windows.Media;
 namespace Infragistics.Windows.DockManager
 {
     /// <summary>A docking layout: a document area with panes docked around it.</summary>
-    public class XamDockManager : Control
+    public class XamDockManager : SingleChildControl
     {
         public static readonly DependencyProperty ContentProperty =
             DependencyProperty.Register(nameof(Content), typeof(object), typeof(XamDockManager),
@@ -31,8 +31,7 @@ namespace Infragistics.Windows.DockManager
         {
             Panes = new ObservableCollection<SplitPane>();
             Panes.CollectionChanged += (sender, e) => LayoutPanes();
-            AddVisualChild(_root);
-            AddLogicalChild(_root);
+            SetChild(_root);
         }
 
         /// <summary>The document area, usually a <see cref="DocumentContentHost"/>.</summary>
@@ -132,25 +131,5 @@ namespace Infragistics.Windows.DockManager
                 _root.Children.Add(content);
             }
         }
-
-        #region single visual child
-        protected override int VisualChildrenCount => 1;
-
-        protected override Visual GetVisualChild(int index) => _root;
-
-        protected override IEnumerator LogicalChildren => new object[] { _root }.GetEnumerator();
-
-        protected override Size MeasureOverride(Size constraint)
-        {
-            _root.Measure(constraint);
-            return _root.DesiredSize;
-        }
-
-        protected override Size ArrangeOverride(Size arrangeBounds)
-        {
-            _root.Arrange(new Rect(arrangeBounds));
-            return arrangeBounds;
-        }
-        #endregion
     }
 }

@@ -11,7 +11,7 @@ using System.Windows.Media;
 namespace Infragistics.Windows.Ribbon
 {
     /// <summary>A ribbon: selectable tabs of ribbon groups plus an application menu.</summary>
-    public class XamRibbon : Control
+    public class XamRibbon : SingleChildControl
     {
         private readonly DockPanel _root = new DockPanel();
         private readonly Menu _menu = new Menu();
@@ -28,8 +28,7 @@ namespace Infragistics.Windows.Ribbon
             DockPanel.SetDock(_menu, Dock.Top);
             _root.Children.Add(_menu);
             _root.Children.Add(_tabControl);
-            AddVisualChild(_root);
-            AddLogicalChild(_root);
+            SetChild(_root);
         }
 
         /// <summary>The application menu, shown as the first entry of the menu above the tabs.</summary>
@@ -112,25 +111,5 @@ namespace Infragistics.Windows.Ribbon
             }
             RefreshTabs();
         }
-
-        #region single visual child
-        protected override int VisualChildrenCount => 1;
-
-        protected override Visual GetVisualChild(int index) => _root;
-
-        protected override IEnumerator LogicalChildren => new object[] { _root }.GetEnumerator();
-
-        protected override Size MeasureOverride(Size constraint)
-        {
-            _root.Measure(constraint);
-            return _root.DesiredSize;
-        }
-
-        protected override Size ArrangeOverride(Size arrangeBounds)
-        {
-            _root.Arrange(new Rect(arrangeBounds));
-            return arrangeBounds;
-        }
-        #endregion
     }
 }
