@@ -1,4 +1,3 @@
-using De.Lantavo.Client.Common;
 using De.Lantavo.Client.Common.Controllers;
 using De.Lantavo.Client.RichClient;
 using De.Lantavo.Common.Components;
@@ -72,9 +71,6 @@ namespace PrintPro.Tests
                 setting.KeepOversizedPrints = true;
             }
             Assert.True(LantavoJobArea.KeepOversizedPrints);
-            // The connection defaults of a setting file without one come from the client's initializer.
-            Assert.Equal(LantavoClientConnectionType.TCP, setting.ConnectionSetting.ClientConnectionType);
-            Assert.False(setting.ConnectionSetting.UseSecuredConnection);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using De.Lantavo.Client.Common;
 using De.Lantavo.Client.RichClient;
 using De.Lantavo.Client.XamlTools.ViewModels;
 using Xunit;
@@ -5,13 +6,12 @@ using Xunit;
 namespace PrintPro.Tests
 {
     /// <summary>
-    /// The locator's Create/Clear of the preset and notification administration view models that the
-    /// editor windows hold.
+    /// The view models that the windows opened by the locator hold.
     /// </summary>
     [Collection("Locator")]
-    public class AdministrationViewModelTests
+    public class WindowViewModelTests
     {
-        public AdministrationViewModelTests(LocatorFixture fixture)
+        public WindowViewModelTests(LocatorFixture fixture)
         {
         }
 
@@ -42,6 +42,22 @@ namespace PrintPro.Tests
 
             Assert.Null(wizard.ParentViewModel);
             Assert.NotSame(viewModels[0], LantavoViewModelLocator.PageSizeAdministrationViewModelStatic);
+        }
+
+        [Fact]
+        public void ConnectionSettingEditorTakesTheSettingOrTheClientDefaults()
+        {
+            var viewModel = LantavoViewModelLocator.ClientConnectionSettingControlViewModelStatic;
+            var setting = new LantavoClientConnectionSetting { UseSecuredConnection = true };
+
+            viewModel.SetOriginalConnectionSetting(setting);
+            Assert.Same(setting, viewModel.OriginalConnectionSetting);
+
+            // Adding: a new setting with the defaults of LantavoPrintProClientSetting's initializer.
+            viewModel.SetOriginalConnectionSetting(null);
+            Assert.NotSame(setting, viewModel.OriginalConnectionSetting);
+            Assert.Equal(LantavoClientConnectionType.TCP, viewModel.OriginalConnectionSetting.ClientConnectionType);
+            Assert.False(viewModel.OriginalConnectionSetting.UseSecuredConnection);
         }
     }
 }
