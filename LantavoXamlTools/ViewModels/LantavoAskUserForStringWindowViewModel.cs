@@ -82,7 +82,7 @@ namespace De.Lantavo.Client.XamlTools.ViewModels
         }
 
         /// <summary>
-        /// The format of the input (such as the PIN format); empty for free text.
+        /// The format of the input, a regular expression (such as the PIN format); empty for free text.
         /// </summary>
         public string Format
         {

@@ -1,5 +1,7 @@
 using System;
+using System.Text.RegularExpressions;
 using System.Windows;
+using System.Windows.Input;
 using De.Lantavo.Client.Common.Views;
 using De.Lantavo.Client.XamlTools.ViewModels;
 
@@ -28,6 +30,18 @@ namespace De.Lantavo.Client.XamlTools.Views
         private void ViewModel_SelectAllRequested(object sender, EventArgs e)
         {
             txtRequestedString.SelectAll();
+        }
+
+        /// <summary>
+        /// Keeps typed text within the view model's Format, a regular expression (the PIN format,
+        /// for example); an empty Format takes any text.
+        /// </summary>
+        private void txtRequestedString_PreviewTextInput(object sender, TextCompositionEventArgs e)
+        {
+            string text = txtRequestedString.Text
+                .Remove(txtRequestedString.SelectionStart, txtRequestedString.SelectionLength)
+                .Insert(txtRequestedString.SelectionStart, e.Text);
+            e.Handled = !string.IsNullOrEmpty(_viewModel.Format) && !Regex.IsMatch(text, _viewModel.Format);
         }
 
         private void btnOk_Click(object sender, RoutedEventArgs e)

@@ -7,6 +7,7 @@ using Infragistics.Windows.Ribbon.Events;
 namespace De.Lantavo.Client.RichClient.Views
 {
     using Common = global::De.Lantavo.Common;
+
     /// <summary>
     /// Interaction logic for LantavoRibbonGroupScalingControl.xaml
     /// </summary>
