@@ -192,17 +192,15 @@ namespace De.Lantavo.Client.XamlTools.Views
         }
 
         /// <summary>
-        /// The content panes of the window: those in its logical tree and those its dock managers
-        /// hold.
+        /// The named content panes of the window, as its dock managers list them.
         /// </summary>
         private IEnumerable<ContentPane> GetContentPanes()
         {
             List<DependencyObject> elements = new List<DependencyObject>();
             CollectLogicalTree(_window, elements);
-            return elements.OfType<ContentPane>()
-                           .Concat(elements.OfType<XamDockManager>().SelectMany(dockManager => dockManager.GetPanes(PaneNavigationOrder.ActivationOrder)))
+            return elements.OfType<XamDockManager>()
+                           .SelectMany(dockManager => dockManager.GetPanes(PaneNavigationOrder.ActivationOrder))
                            .Where(pane => !string.IsNullOrEmpty(pane.Name))
-                           .Distinct()
                            .ToList();
         }
 
