@@ -168,10 +168,10 @@ namespace De.Lantavo.Client.RichClient.Views
                 var allPanes = dmanMainDocking?.GetPanes(PaneNavigationOrder.ActivationOrder);
                 // When there are no panes at all, the result defaults to true.
                 var allVisiblePanesMovedToLeft = allPanes?.All(x => x.PaneLocation == PaneLocation.Document) ?? true;
-                // A pane in the document area is reported only when every pane sits there;
-                // otherwise the first visible non-document pane in activation order is reported,
-                // or nothing.
-                ContentPane paneToSend = ((contentpane.PaneLocation != PaneLocation.Document | allVisiblePanesMovedToLeft)
+                // A visible pane in the document area is reported, and so is any pane when every
+                // pane sits there; otherwise the first visible non-document pane in activation
+                // order is reported, or nothing.
+                ContentPane paneToSend = ((contentpane.PaneLocation == PaneLocation.Document | allVisiblePanesMovedToLeft)
                                           && contentpane.Visibility == Visibility.Visible) ? contentpane : allPanes?.FirstOrDefault(p => p != null && p.PaneLocation != PaneLocation.Document && p.Visibility == Visibility.Visible);
 
                 if (paneToSend != null)
