@@ -70,7 +70,7 @@ namespace Infragistics.Windows.DataPresenter
         /// <summary>Raised after a record was collapsed.</summary>
         public event EventHandler<RecordCollapsedEventArgs> RecordCollapsed;
 
-        /// <summary>Raised when a field header is clicked; the grid sorts unless a handler cancels.</summary>
+        /// <summary>Raised when a field header is clicked; the grid sorts unless a handler cancels or handles it.</summary>
         public event EventHandler<SortingEventArgs> Sorting;
 
         /// <summary>The items to show, one record each; collections that notify changes are followed.</summary>
@@ -451,7 +451,7 @@ namespace Infragistics.Windows.DataPresenter
                 column.SortDirection = null;
             }
             e.Column.SortDirection = direction;
-            if (args.Cancel)
+            if (args.Handled)
             {
                 // A handler sorted the source itself: the header shows the direction, so that the
                 // next click asks for the other one, and the grid keeps the source's order.

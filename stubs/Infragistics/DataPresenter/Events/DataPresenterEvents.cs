@@ -33,7 +33,7 @@ namespace Infragistics.Windows.DataPresenter.Events
     }
 
     /// <summary>
-    /// Arguments of <see cref="XamDataGrid.Sorting"/>: the grid sorts only when Cancel stays false.
+    /// Arguments of <see cref="XamDataGrid.Sorting"/>: the grid sorts only when Cancel and Handled stay false.
     /// </summary>
     public class SortingEventArgs : CancelEventArgs
     {
