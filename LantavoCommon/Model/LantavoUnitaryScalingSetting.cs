@@ -8,6 +8,7 @@ namespace De.Lantavo.Common.Model
     public class LantavoUnitaryScalingSetting : INotifyPropertyChanged
     {
         private LantavoScaleBy _scaleBy;
+        private double _scalePercent = 100;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -20,6 +21,20 @@ namespace De.Lantavo.Common.Model
                 {
                     _scaleBy = value;
                     PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(ScaleBy)));
+                }
+            }
+        }
+
+        /// <summary>The entered scale in per cent, which takes effect when ScaleBy is DocumentSize.</summary>
+        public double ScalePercent
+        {
+            get { return _scalePercent; }
+            set
+            {
+                if (_scalePercent != value)
+                {
+                    _scalePercent = value;
+                    PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(ScalePercent)));
                 }
             }
         }
