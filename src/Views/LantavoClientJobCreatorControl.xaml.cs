@@ -146,6 +146,8 @@ namespace De.Lantavo.Client.RichClient.Views
             Messenger.Default.Register<LantavoExpandReduceJobFileMessageObject>(this, HandleExpandReduceJobFile);
 
             _jobCreatorViewModel.PropertyChanged += ViewModel_PropertyChanged;
+            // Follows the pages that the grid shows from the start, not only once new ones are announced.
+            ViewModel_PropertyChanged(_jobCreatorViewModel, new PropertyChangedEventArgs("JobPages"));
             // The key bindings are attached to the grid itself, so they fire only while the grid
             // has keyboard focus. Exceptions are traced instead of escaping the input handler.
             var keyBinding = new KeyBinding(new RelayCommand(() => 
