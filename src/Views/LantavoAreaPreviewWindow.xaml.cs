@@ -50,10 +50,11 @@ namespace De.Lantavo.Client.RichClient.Views
         /// </summary>
         private void btnMinus_Click(object sender, RoutedEventArgs e)
         {
-            if (aoiViewer != null && aoiViewer.ZoomFactor >= 0.0)
+            // Zooming out stops at the smallest step above zero, so the page never vanishes.
+            if (aoiViewer != null && aoiViewer.ZoomFactor > _ZoomStep)
             {
                 // When the factor already sits on the grid, e.g. 0.10, it drops a full step to
-                // 0.05; zooming out from 0.0 yields -0.05.
+                // 0.05.
                 var ratio = Math.Truncate(aoiViewer.ZoomFactor / _ZoomStep);
 
                 // if ratio less than zoom factor
