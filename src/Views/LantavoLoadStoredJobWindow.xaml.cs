@@ -53,5 +53,13 @@ namespace De.Lantavo.Client.RichClient.Views
                 LantavoTracer.TraceException(ex);
             }
         }
+
+        /// <summary>
+        /// Closes the window: it is shown modeless, where IsCancel alone closes nothing.
+        /// </summary>
+        private void btnCancel_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
     }
 }
