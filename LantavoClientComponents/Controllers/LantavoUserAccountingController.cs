@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using De.Lantavo.Common.Model;
+using De.Lantavo.PrintServer;
 
 namespace De.Lantavo.Client.Common.Controllers
 {
@@ -8,6 +9,11 @@ namespace De.Lantavo.Client.Common.Controllers
     /// </summary>
     public interface ILantavoAuthenticationProvider
     {
+        /// <summary>
+        /// Signs the user in at the print server and returns the authentication; throws when the
+        /// server refuses.
+        /// </summary>
+        LantavoAuthenticationContainer LogOn(string userName, string password);
     }
 
     /// <summary>
@@ -26,6 +32,7 @@ namespace De.Lantavo.Client.Common.Controllers
     /// </summary>
     public class LantavoUserAccountingController : ILantavoUserAccountingController, ILantavoAuthenticationProvider
     {
+        private readonly LantavoSignInService _signInService = new LantavoSignInService();
         private LantavoAuthenticationContainer _authentication;
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -45,6 +52,11 @@ namespace De.Lantavo.Client.Common.Controllers
                 _authentication = value;
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Authentication)));
             }
+        }
+
+        public LantavoAuthenticationContainer LogOn(string userName, string password)
+        {
+            return _signInService.SignIn(userName, password);
         }
     }
 }

@@ -56,6 +56,42 @@ namespace PrintPro.Tests
         }
 
         [Fact]
+        public void LogOnSignsInWithoutClaimsAndLogOffRestoresTheDefaultClaimSet()
+        {
+            var accounting = LantavoViewModelLocator.Kernel.Get<ILantavoUserAccountingController>();
+            var logOnWindow = LantavoViewModelLocator.UserLogOnWindowViewModelStatic;
+            var logOnIndicator = LantavoViewModelLocator.LogOnViewModelStatic;
+            var mainViewModel = LantavoViewModelLocator.MainViewModelStatic;
+            try
+            {
+                // The sign-in service refuses an empty user name; the window shows why.
+                logOnWindow.UserName = "";
+                Assert.False(logOnWindow.LogOn("secret"));
+                Assert.Null(accounting.Authentication);
+                Assert.NotNull(logOnWindow.ErrorMessage);
+
+                logOnWindow.UserName = "alice";
+                Assert.True(logOnWindow.LogOn("secret"));
+                Assert.Null(logOnWindow.ErrorMessage);
+                Assert.Equal("alice", logOnIndicator.UserName);
+                // Signing in grants no claims, so the feature parts stay locked.
+                Assert.False(mainViewModel.IsFeatureAvailable);
+
+                // With claims granted, a click on the indicator signs out and the default claim set applies again.
+                accounting.Authentication = new LantavoAuthenticationContainer { Claims = new[] { new LantavoClaim("Activated") } };
+                Assert.True(mainViewModel.IsFeatureAvailable);
+                logOnIndicator.LogOnOffCommand.Execute(null);
+                Assert.Null(accounting.Authentication);
+                Assert.Null(logOnIndicator.UserName);
+                Assert.False(mainViewModel.IsFeatureAvailable);
+            }
+            finally
+            {
+                accounting.Authentication = null;
+            }
+        }
+
+        [Fact]
         public void KeepOversizedPrintsIsReadAndFollowed()
         {
             Assert.True(LantavoJobArea.KeepOversizedPrints);
