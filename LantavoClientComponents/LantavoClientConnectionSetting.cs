@@ -19,5 +19,13 @@ namespace De.Lantavo.Client.Common
         /// </summary>
         [DataMember]
         public bool UseSecuredConnection { get; set; }
+
+        /// <summary>
+        /// The connection type, and whether the connection is secured.
+        /// </summary>
+        public override string ToString()
+        {
+            return UseSecuredConnection ? ClientConnectionType + " (secured)" : ClientConnectionType.ToString();
+        }
     }
 }

@@ -10,5 +10,10 @@ namespace De.Lantavo.Client.Common.Controllers
         /// Gets the client setting, loaded when the controller is initialized.
         /// </summary>
         T ClientSetting { get; }
+
+        /// <summary>
+        /// Writes the client setting to its file, which the next start reads.
+        /// </summary>
+        void Save();
     }
 }

@@ -21,6 +21,16 @@ namespace De.Lantavo.Client.Common.Controllers
             ClientSetting = Load();
         }
 
+        public void Save()
+        {
+            LantavoClientSettingStaticData staticData = ClientSetting.GetExternalInitializationData();
+            Directory.CreateDirectory(Path.GetDirectoryName(staticData.FilePath));
+            using (FileStream stream = File.Create(staticData.FilePath))
+            {
+                CreateSerializer(staticData).WriteObject(stream, ClientSetting);
+            }
+        }
+
         /// <summary>
         /// Reads the setting file; without a readable file a new setting is made. A setting without
         /// connection setting gets a new one with the client's defaults.

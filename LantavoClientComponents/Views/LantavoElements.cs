@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 
 namespace De.Lantavo.Client.Common.Views
 {
@@ -31,10 +32,23 @@ namespace De.Lantavo.Client.Common.Views
     }
 
     /// <summary>
-    /// Selects the server connection.
+    /// Selects the server connection. Its DataContext (a server connection view model) gives the
+    /// connection settings, the selected one, and the commands of its context menu that add a
+    /// setting and edit the selected one.
     /// </summary>
     public class LantavoServerConnectionControl : ComboBox
     {
+        public LantavoServerConnectionControl()
+        {
+            SetBinding(ItemsSourceProperty, new Binding("ConnectionSettings"));
+            SetBinding(SelectedItemProperty, new Binding("SelectedConnectionSetting"));
+
+            MenuItem addItem = new MenuItem { Header = "Add connection..." };
+            addItem.SetBinding(MenuItem.CommandProperty, new Binding("AddConnectionSettingCommand"));
+            MenuItem editItem = new MenuItem { Header = "Edit connection..." };
+            editItem.SetBinding(MenuItem.CommandProperty, new Binding("EditConnectionSettingCommand"));
+            ContextMenu = new ContextMenu { Items = { addItem, editItem } };
+        }
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using System.Windows;
 using De.Lantavo.Client.Common.Views;
 
 namespace De.Lantavo.Client.XamlTools.Views
@@ -10,6 +11,15 @@ namespace De.Lantavo.Client.XamlTools.Views
         public LantavoClientConnectionSettingWindow()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// OK and Cancel close the window, which is shown modeless; OK's command, run after the
+        /// click, keeps the edited setting.
+        /// </summary>
+        private void btnClose_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
         }
     }
 }

@@ -1,6 +1,9 @@
+using System.IO;
 using De.Lantavo.Client.Common;
+using De.Lantavo.Client.Common.Controllers;
 using De.Lantavo.Client.RichClient;
 using De.Lantavo.Client.XamlTools.ViewModels;
+using Ninject;
 using Xunit;
 
 namespace PrintPro.Tests
@@ -58,6 +61,43 @@ namespace PrintPro.Tests
             Assert.NotSame(setting, viewModel.OriginalConnectionSetting);
             Assert.Equal(LantavoClientConnectionType.TCP, viewModel.OriginalConnectionSetting.ClientConnectionType);
             Assert.False(viewModel.OriginalConnectionSetting.UseSecuredConnection);
+        }
+
+        [Fact]
+        public void ConnectionSettingOkWritesTheFileThatTheNextStartReadsAndCancelWritesNothing()
+        {
+            var controller = LantavoViewModelLocator.Kernel.Get<ILantavoClientSettingController<LantavoPrintProClientSetting>>();
+            string filePath = controller.ClientSetting.GetExternalInitializationData().FilePath;
+            LantavoClientConnectionSetting original = controller.ClientSetting.ConnectionSetting;
+            var serverConnection = LantavoViewModelLocator.ServerConnectionViewModelStatic;
+            var viewModel = LantavoViewModelLocator.ClientConnectionSettingControlViewModelStatic;
+            try
+            {
+                // Edits without OK (Cancel) change neither the setting nor the file.
+                byte[] fileBefore = File.ReadAllBytes(filePath);
+                viewModel.SetOriginalConnectionSetting(original);
+                viewModel.EditedConnectionSetting.UseSecuredConnection = true;
+                Assert.False(original.UseSecuredConnection);
+                Assert.Same(original, controller.ClientSetting.ConnectionSetting);
+                Assert.Equal(fileBefore, File.ReadAllBytes(filePath));
+
+                viewModel.OkCommand.Execute(null);
+                Assert.True(controller.ClientSetting.ConnectionSetting.UseSecuredConnection);
+                Assert.Same(controller.ClientSetting.ConnectionSetting, Assert.Single(serverConnection.ConnectionSettings));
+                Assert.Same(controller.ClientSetting.ConnectionSetting, serverConnection.SelectedConnectionSetting);
+
+                // The next start reads the written setting back.
+                var kernel = new StandardKernel(new LantavoClientNinjectModule<LantavoPrintProClientSetting>(
+                    true, LantavoAccountingStorageKey.PrintPro, null, null, typeof(ILantavoClientSettingController<LantavoPrintProClientSetting>)));
+                LantavoClientNinjectModule<LantavoPrintProClientSetting>.InitializeControllers(kernel);
+                LantavoPrintProClientSetting readBack = kernel.Get<ILantavoClientSettingController<LantavoPrintProClientSetting>>().ClientSetting;
+                Assert.True(readBack.ConnectionSetting.UseSecuredConnection);
+                Assert.True(readBack.KeepOversizedPrints);
+            }
+            finally
+            {
+                controller.ClientSetting.ConnectionSetting = original;
+            }
         }
     }
 }
