@@ -18,6 +18,9 @@ namespace Infragistics.Windows.Ribbon
             Tabs.CollectionChanged += (sender, e) => Ribbon?.RefreshTabs();
         }
 
+        /// <summary>The text of the group; the ribbon shows it before the header of each of its tabs.</summary>
+        public string Caption { get; set; }
+
         /// <summary>The tabs of the group.</summary>
         public ObservableCollection<RibbonTabItem> Tabs { get; }
 

@@ -25,7 +25,7 @@ namespace Infragistics.Windows.Ribbon
             set => SetValue(CaptionProperty, value);
         }
 
-        private static void OnCaptionChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        internal static void OnCaptionChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var contentControl = d as ContentControl;
             if (contentControl != null)
@@ -38,7 +38,7 @@ namespace Infragistics.Windows.Ribbon
     /// <summary>A ribbon button that stays pressed (IsChecked).</summary>
     public class ToggleButtonTool : ToggleButton, IRibbonTool
     {
-        public static readonly DependencyProperty CaptionProperty = ButtonTool.CaptionProperty.AddOwner(typeof(ToggleButtonTool));
+        public static readonly DependencyProperty CaptionProperty = ButtonTool.CaptionProperty.AddOwner(typeof(ToggleButtonTool), new PropertyMetadata(null, ButtonTool.OnCaptionChanged));
 
         public string Caption
         {
@@ -50,7 +50,7 @@ namespace Infragistics.Windows.Ribbon
     /// <summary>A ribbon check box.</summary>
     public class CheckBoxTool : CheckBox, IRibbonTool
     {
-        public static readonly DependencyProperty CaptionProperty = ButtonTool.CaptionProperty.AddOwner(typeof(CheckBoxTool));
+        public static readonly DependencyProperty CaptionProperty = ButtonTool.CaptionProperty.AddOwner(typeof(CheckBoxTool), new PropertyMetadata(null, ButtonTool.OnCaptionChanged));
 
         public string Caption
         {
@@ -62,7 +62,7 @@ namespace Infragistics.Windows.Ribbon
     /// <summary>A ribbon radio button (GroupName, Click from RadioButton).</summary>
     public class RadioButtonTool : RadioButton, IRibbonTool
     {
-        public static readonly DependencyProperty CaptionProperty = ButtonTool.CaptionProperty.AddOwner(typeof(RadioButtonTool));
+        public static readonly DependencyProperty CaptionProperty = ButtonTool.CaptionProperty.AddOwner(typeof(RadioButtonTool), new PropertyMetadata(null, ButtonTool.OnCaptionChanged));
 
         public string Caption
         {

@@ -108,6 +108,10 @@ namespace Infragistics.Windows.Ribbon
             foreach (ContextualTabGroup group in ContextualTabGroups)
             {
                 group.Ribbon = this;
+                foreach (RibbonTabItem tab in group.Tabs)
+                {
+                    tab.HeaderStringFormat = group.Caption == null ? null : group.Caption + ": {0}";
+                }
             }
             RefreshTabs();
         }
