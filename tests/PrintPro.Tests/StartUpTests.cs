@@ -73,6 +73,7 @@ namespace PrintPro.Tests
                 logOnWindow.UserName = "alice";
                 Assert.True(logOnWindow.LogOn("secret"));
                 Assert.Null(logOnWindow.ErrorMessage);
+                Assert.Equal("alice", accounting.Authentication.User.Name);
                 Assert.Equal("alice", logOnIndicator.UserName);
                 // Signing in grants no claims, so the feature parts stay locked.
                 Assert.False(mainViewModel.IsFeatureAvailable);
