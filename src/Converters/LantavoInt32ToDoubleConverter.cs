@@ -54,9 +54,9 @@ namespace De.Lantavo.Client.RichClient.Converters
             }
             try
             {
-                // Multiplies back and rounds, e.g. 25.04 with 10.0 gives 250; the result is Int16,
-                // so values outside its range give UnsetValue through the overflow branch.
-                return System.Convert.ToInt16(Math.Round((double)value * d));
+                // Multiplies back and rounds, e.g. 25.04 with 10.0 gives 250; values outside the
+                // Int32 range give UnsetValue through the overflow branch.
+                return System.Convert.ToInt32(Math.Round((double)value * d));
             }
             catch (FormatException)
             {
