@@ -142,7 +142,10 @@ namespace De.Lantavo.Client.RichClient.ViewModels
                             }
                             else
                             {
-                                DoTwoUpPrinting = null;
+                                // Shown as mixed past the setter, which would write
+                                // NonUnitaryNestingMode over the items' common TwoUp.
+                                _doTwoUpPrinting = null;
+                                RaisePropertyChanged(DoTwoUpPrintingPropertyName);
                             }
                             break;
                         default:

@@ -111,6 +111,12 @@ namespace PrintPro.Tests
             Assert.Null(printSetting.DoTwoUpPrinting);
             Holder.UnitaryPrintSetting.MaximumCount = 2;
             Assert.True(printSetting.DoTwoUpPrinting);
+            // A count other than 2 shows as mixed but leaves the common mode TwoUp.
+            Holder.UnitaryPrintSetting.MaximumCount = 3;
+            Assert.Null(printSetting.DoTwoUpPrinting);
+            Assert.Equal(LantavoNestMode.TwoUp, Holder.UnitaryPrintSetting.NestingMode);
+            Holder.UnitaryPrintSetting.MaximumCount = 2;
+            Assert.True(printSetting.DoTwoUpPrinting);
 
             Holder.UnitaryCopies = 2;
             Assert.True(printSetting.AllowTwoUpPrinting);
