@@ -2166,8 +2166,9 @@ namespace De.Lantavo.Client.RichClient
         {
             if (LantavoViewModelLocator._printSettingViewModel != null)
             {
-                // Cleanup runs and the reference is dropped.
+                // Cleanup runs, the feature is unregistered and the reference is dropped.
                 LantavoViewModelLocator._printSettingViewModel.Cleanup();
+                LantavoViewModelLocator.UnregisterFeature(_printSettingViewModel);
 
                 LantavoViewModelLocator._printSettingViewModel = null;
             }

@@ -115,6 +115,7 @@ namespace PrintPro.Tests
         {
             var mainViewModel = LantavoViewModelLocator.MainViewModelStatic;
             var jobCreatorViewModel = LantavoViewModelLocator.ClientJobCreatorViewModelStatic;
+            var printSettingViewModel = LantavoViewModelLocator.PrintSettingViewModelStatic;
 
             LantavoViewModelLocator.Cleanup();
 
@@ -124,8 +125,9 @@ namespace PrintPro.Tests
             var accounting = LantavoViewModelLocator.Kernel.Get<ILantavoUserAccountingController>();
             try
             {
-                accounting.Authentication = new LantavoAuthenticationContainer { Claims = new[] { new LantavoClaim("Activated") } };
+                accounting.Authentication = new LantavoAuthenticationContainer { Claims = new[] { new LantavoClaim("Activated"), new LantavoClaim("Nesting") } };
                 Assert.False(mainViewModel.IsFeatureAvailable);
+                Assert.False(printSettingViewModel.IsFeatureAvailable);
                 Assert.True(LantavoViewModelLocator.MainViewModelStatic.IsFeatureAvailable);
             }
             finally
