@@ -50,6 +50,10 @@ namespace De.Lantavo.Client.RichClient.Views
         /// double click there.
         /// </summary>
         private int _lastMouseDownTime = 0;
+        /// <summary>
+        /// Timestamp of the left mouse down there before the last one.
+        /// </summary>
+        private int _previousMouseDownTime = 0;
 
         private static Func<LantavoFileType, bool, Visibility> _FileTypeToVisibility = (fileType, inverse) =>
         {
@@ -493,7 +497,7 @@ namespace De.Lantavo.Client.RichClient.Views
                         // A second left click on the empty scroll area within the system
                         // double-click time clears the selection. Clicks on records do not reach
                         // here because their source is not the ScrollViewer.
-                        if (e.Timestamp - this._lastMouseDownTime < System.Windows.Forms.SystemInformation.DoubleClickTime)
+                        if (this._lastMouseDownTime - this._previousMouseDownTime < System.Windows.Forms.SystemInformation.DoubleClickTime)
                         {
                             _jobCreatorViewModel.SelectNoneCommand.Execute(null);
                         }
@@ -516,6 +520,7 @@ namespace De.Lantavo.Client.RichClient.Views
                     var scrollviewer = e.OriginalSource as ScrollViewer;
                     if (scrollviewer != null)
                     {
+                        this._previousMouseDownTime = this._lastMouseDownTime;
                         this._lastMouseDownTime = e.Timestamp;
                     }
                    
