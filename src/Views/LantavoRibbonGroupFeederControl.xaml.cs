@@ -87,11 +87,17 @@ namespace De.Lantavo.Client.RichClient.Views
                 }
                 else
                 {
-                    // A new handler is added on every change made before loading and is never
-                    // removed, so each one runs at Loaded with the value captured at that time.
-                    menuItem.Loaded += (m, v) => SetPopupPlacement(menuItem, (PlacementMode)e.NewValue);
+                    // One handler per menu item, which applies the value current at each Loaded.
+                    menuItem.Loaded -= MenuItem_Loaded;
+                    menuItem.Loaded += MenuItem_Loaded;
                 }
             }
+        }
+
+        private static void MenuItem_Loaded(object sender, RoutedEventArgs e)
+        {
+            Control menuItem = (Control)sender;
+            SetPopupPlacement(menuItem, GetMenuPlacement(menuItem));
         }
 
         /// <summary>
