@@ -8,7 +8,7 @@ using De.Lantavo.Client.XamlTools.Views;
 namespace De.Lantavo.Client.RichClient.Views
 {
     /// <summary>
-    /// Interaction logic for LantavoRibbonGroupScalingPresetsControl.xaml
+    /// Interaction logic for LantavoRibbonGroupScalingPlacementPresetsControl.xaml
     /// </summary>
     public partial class LantavoRibbonGroupScalingPlacementPresetsControl : RibbonGroup
     {
