@@ -440,7 +440,7 @@ namespace De.Lantavo.Client.RichClient.Views
         }
 
         /// <summary>
-        /// Provede pÅ™Ã­kaz pro tÅ™Ã­dÄ›nÃ­ poloÅ¾ek joby a zruÅ¡Ã­ zÃ¡kladnÃ­ pÅ™Ã­kaz pro tÅ™Ã­dÄ›nÃ­.
+        /// Provede příkaz pro třídění položek joby a zruší základní příkaz pro třídění.
         /// </summary>
         private void dgrdMainPrintGrid_Sorting(object sender, SortingEventArgs e)
         {
