@@ -146,7 +146,7 @@ namespace De.Lantavo.Client.RichClient.Converters
                     // Exceptions are traced and swallowed so a failing converter never breaks the
                     // binding pipeline; the caller receives the fallback instead.
                     LantavoTracer.Trace(
-                        (short)1,
+                        1,
                         LantavoTraceLevels.Error,
                         LantavoNewToolsPortable.SplitLines("Converter function threw exception:" + System.Environment.NewLine + ex));
                 }
@@ -210,7 +210,7 @@ namespace De.Lantavo.Client.RichClient.Converters
             if (retVal == null && candidate != null)
             {
                 LantavoTracer.Trace(
-                    (short)1, LantavoTraceLevels.Warning,
+                    1, LantavoTraceLevels.Warning,
                     "Could not make a converter from {0}. [converter type: {1}]",
                     new object[] { candidate.GetType().ToString(),
                         typeof(Func<TFrom, object, System.Globalization.CultureInfo,

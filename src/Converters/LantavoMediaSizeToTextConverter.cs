@@ -26,20 +26,20 @@ namespace De.Lantavo.Client.RichClient.Converters
                     // "none" if size is negative
                     // "<width> mm" if size is rectangular
                     // "<width> mm x <height> mm" if size is generic
-                    if (((LantavoSizeTuple)mediaSize).X < 0)
+                    if (mediaSize.X < 0)
                     {
                         retVal = "None";
                     }
                     else if (mediaSize.CutType == LantavoMediaCutType.Rectangular)
                     {
                         // Rectangular sizes show only the width, e.g. X 210 gives "210 mm".
-                        retVal = LantavoLocalization.Format("{0} mm", ((LantavoSizeTuple)mediaSize).X);
+                        retVal = LantavoLocalization.Format("{0} mm", mediaSize.X);
                     }
                     else
                     {
                         // Other cut types show both sides, e.g. 210 and 297 give "210 mm x 297
                         // mm".
-                        retVal = LantavoLocalization.Format("{0} mm x {1} mm", ((LantavoSizeTuple)mediaSize).X, ((LantavoSizeTuple)mediaSize).Y);
+                        retVal = LantavoLocalization.Format("{0} mm x {1} mm", mediaSize.X, mediaSize.Y);
                     }
                 }
             }

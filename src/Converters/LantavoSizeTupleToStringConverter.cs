@@ -30,7 +30,7 @@ namespace De.Lantavo.Client.RichClient.Converters
             // Both sides use the current culture, e.g. 210.5 and 297 give "210,5 x 297" under a
             // culture with a comma decimal separator.
             ForeConverter = new Func<LantavoSizeTupleBidi, string>(v => 
-                ((LantavoSizeTuple) v).X.ToString(System.Globalization.CultureInfo.CurrentCulture) + @" x " + ((LantavoSizeTuple)v).Y.ToString(System.Globalization.CultureInfo.CurrentCulture));
+                v.X.ToString(System.Globalization.CultureInfo.CurrentCulture) + @" x " + v.Y.ToString(System.Globalization.CultureInfo.CurrentCulture));
             BackConverter = null;
         }
         #endregion
