@@ -25,7 +25,7 @@ namespace De.Lantavo.Client.RichClient.Views
         /// </summary>
         private void HistoryGrid_SelectedItemsChanged(object sender, SelectedItemsChangedEventArgs e)
         {
-            _jobHistoryViewModel.SetSelectedItems(LantavoXamDataGrid.GetSelectedRecordsDataItems<ILantavoJobMonitorListItem>(dgrdHistoryGrid.SelectedItems));
+            _jobHistoryViewModel.SetSelectedItems(dgrdHistoryGrid.SelectedItems.GetSelectedRecordsDataItems<ILantavoJobMonitorListItem>());
         }
     } 
 }

@@ -22,7 +22,7 @@ namespace De.Lantavo.Client.RichClient.Views
             this.InitializeComponent();
 
             // ReSharper disable AssignNullToNotNullAttribute
-            txtVersion.Text = LantavoLocalizationExtensions.GetLocalizedStringForFormatKey(LantavoLocalization.CurrentCulture.Culture, "_MessageBox_PPVersion_Info", Assembly.GetEntryAssembly().GetName().Version);
+            txtVersion.Text = LantavoLocalization.CurrentCulture.Culture.GetLocalizedStringForFormatKey("_MessageBox_PPVersion_Info", Assembly.GetEntryAssembly().GetName().Version);
             // ReSharper restore AssignNullToNotNullAttribute
         }
 

@@ -30,7 +30,7 @@ namespace De.Lantavo.Client.RichClient.Views
         /// </summary>
         private void GalleryTool_ItemSelected(object sender, GalleryItemEventArgs e)
         {
-            LantavoGalleryToolItems.BringSelectedItemIntoView(e.GalleryTool);
+            e.GalleryTool.BringSelectedItemIntoView();
         }
     }
 }
