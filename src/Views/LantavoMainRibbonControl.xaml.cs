@@ -157,8 +157,7 @@ namespace De.Lantavo.Client.RichClient.Views
             }
 
             var isTool = e.Source is IRibbonTool || e.Source is MenuToolPresenter || e.Source is RibbonTabItem;
-            var isButton = false;
-            if (isTool || isButton)
+            if (isTool)
             {
                 return;
             }
