@@ -268,7 +268,7 @@ namespace De.Lantavo.Client.RichClient
 
             // Each Get here resolves the service during start-up instead of on first use by a view
             // model. The local variables are not read afterwards.
-            var userLogOnController = LantavoViewModelLocator.Kernel.Get<ILantavoAuthenticationProvider>();
+            var authenticationProvider = LantavoViewModelLocator.Kernel.Get<ILantavoAuthenticationProvider>();
             var pageSizeProvider = LantavoViewModelLocator.Kernel.Get<ILantavoPageSizeProvider>();
 
             // Preset providers are resolved in the same start-up pass.
@@ -289,12 +289,12 @@ namespace De.Lantavo.Client.RichClient
 
             // The job transfer manager is given the file transfer controller before any transfer
             // starts.
-            var fileTransferController = LantavoViewModelLocator.Kernel.Get<ILantavoJobTransferManager>();
+            var jobTransferManager = LantavoViewModelLocator.Kernel.Get<ILantavoJobTransferManager>();
             // If the kernel yields no manager, registration is skipped.
-            if(fileTransferController != null)
+            if(jobTransferManager != null)
             {
                 // Must be called once
-                fileTransferController.RegisterFileTransferController(LantavoViewModelLocator.Kernel.Get<ILantavoFileTransferController>());
+                jobTransferManager.RegisterFileTransferController(LantavoViewModelLocator.Kernel.Get<ILantavoFileTransferController>());
             }
 
             //
